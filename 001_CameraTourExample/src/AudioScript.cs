@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class AudioScript : MonoBehaviour
+{
+	public AudioSource mailBoxSound;
+	public void playMailBoxSound ()
+	{
+		mailBoxSound.Play ();
+	}
+}
