@@ -41,13 +41,13 @@ public class New_panga : MonoBehaviour
 	}
 	void change_texture ()
 	{
-		Material [] rt;
-		foreach (GameObject mats in Ramp_Objects) {
+		Material [] materials;
+		foreach (GameObject rampObject in Ramp_Objects) {
 			// The materials getter hands back a copy of the array, so only the first slot is
 			// swapped and the array must be assigned back to take effect.
-			rt = (mats.GetComponent<MeshRenderer> ().materials);
-			rt [0] = rampwater_mat;
-			mats.GetComponent<MeshRenderer> ().materials = rt;
+			materials = rampObject.GetComponent<MeshRenderer> ().materials;
+			materials [0] = rampwater_mat;
+			rampObject.GetComponent<MeshRenderer> ().materials = materials;
 		
 		}
       
